@@ -43,11 +43,9 @@ namespace RaldaVo
                 try
                 {
                     targetMotor = new SolreraMotor_USB(portName);
-                    // Open shows its own error and returns false; the result is not checked, so
-                    // the label still switches, and because the port stays closed the next click
-                    // takes this branch again.
-                    targetMotor.Open();
-                    connectionButton.Text = "Disconnect";
+                    // Open shows its own error and returns false; the label then keeps its text,
+                    // and because the port stays closed the next click takes this branch again.
+                    if (targetMotor.Open()) connectionButton.Text = "Disconnect";
                 }
                 catch (Exception ex)
                 {

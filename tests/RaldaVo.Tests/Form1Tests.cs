@@ -85,6 +85,15 @@ namespace RaldaVo.Tests
         }
 
         [Fact]
+        public void ConnectToVanishedPortDoesNotReadDisconnect()
+        {
+            pty.Dispose();
+            Control<ComboBox>("ComboBox1").SelectedItem = pty.Link;
+            PressClosingMessage("connectionButton");
+            Assert.NotEqual("Disconnect", Control<Button>("connectionButton").Text);
+        }
+
+        [Fact]
         public void EnableAndDisable()
         {
             Connect();
