@@ -32,7 +32,7 @@ namespace RaldaVo.Tests
 
         const int ReadWrite = 2, NoControllingTerminal = 0x100, PollIn = 1;
         static int links;
-        readonly int master;
+        int master;
         public readonly String Link = "/dev/ttyUSB" + (90 + links++);
 
         public Pty()
@@ -66,6 +66,8 @@ namespace RaldaVo.Tests
         {
             unlink(Link);
             close(master);
+            // A second Dispose must not close a descriptor number reused since.
+            master = -1;
         }
     }
 }
