@@ -253,7 +253,7 @@ public class SolreraMotor_USB
         // Nine bytes: command, ID, state, red, green, blue, and two zero bytes.
         Byte[] buffer = new Byte[9];
         int idx = 0;
-        buffer[idx++] = 0xe0;
+        buffer[idx++] = commandLed;
         GetIDBytes().CopyTo(buffer, idx); idx += 2;
         buffer[idx++] = (Byte)state;
         buffer[idx++] = red;
