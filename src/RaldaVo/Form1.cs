@@ -99,7 +99,7 @@ namespace RaldaVo
             float value;
             // TryParse uses the current culture, so the decimal separator follows the Windows
             // locale.
-            bool parse = float.TryParse(SpeedTextBox.Text.ToString(), out value);
+            bool parse = float.TryParse(SpeedTextBox.Text, out value);
             if (parse)
             {
                 targetMotor.SpeedRpm(value);
@@ -125,7 +125,7 @@ namespace RaldaVo
         {
             if (!(TargetMotorExists())) { return; }
             float value;
-            bool parse = float.TryParse(PositionTextBox.Text.ToString(), out value);
+            bool parse = float.TryParse(PositionTextBox.Text, out value);
             if (parse)
             {
                 targetMotor.MoveToPositionDegree(value);
@@ -140,7 +140,7 @@ namespace RaldaVo
         {
             if (!(TargetMotorExists())) { return; }
             float value;
-            bool parse = float.TryParse(DistanceTextBox.Text.ToString(), out value);
+            bool parse = float.TryParse(DistanceTextBox.Text, out value);
             if (parse)
             {
                 targetMotor.MoveByDistanceDegree(value);
@@ -155,7 +155,7 @@ namespace RaldaVo
         {
             if (!(TargetMotorExists())) { return; }
             float value;
-            bool parse = float.TryParse(DistanceTextBox.Text.ToString(), out value);
+            bool parse = float.TryParse(DistanceTextBox.Text, out value);
             if (parse)
             {
                 // Reads the same box as the (+) button and negates it, so a negative entry
